@@ -6,15 +6,15 @@ using System.IO.Ports;
 using System.Threading;
 
 using Modbus.Device;
-using Modbus.Data;
 using Sunny.UI;
 
 namespace UART
 {
+    public delegate void BtnEvent(object sender, EventArgs e);
+    public delegate void CmbEvent(object sender, EventArgs e);
+
     public partial class Form1 : Form
     {
-        private DateTime current_time;
-
         /// <summary>
         /// Attaches the handler to every Button whose Name begins with ControlName. Only buttons
         /// that are direct children of a control placed directly on a tab page are searched. A
@@ -93,9 +93,9 @@ namespace UART
                 ((TextBox)Controls.Find(TextBoxName, true)[0]).KeyPress += new KeyPressEventHandler(NumberInputLimit);
             }
 
-            // Covers txtq1 to txtq20 and txtMa1 to txtMa20. Each is searched only inside its own
+            // Covers txtq1 to txtq21 and txtMa1 to txtMa21. Each is searched only inside its own
             // group box.
-            for (int i = 1; i < 21; i++)
+            for (int i = 1; i <= 21; i++)
             {
                 String TextBoxName = "txtq" + i.ToString();
                 ((TextBox)textboxControlSearch(TextBoxName, grpMakeUp)).KeyPress += new KeyPressEventHandler(NumberInputLimit);
@@ -131,6 +131,7 @@ namespace UART
         private void Form1_Load(object sender, EventArgs e)
         {
             RefreshPortList(cmbPortList);
+            RefreshPortList(cmbMPortList);
             // Index 3 picks the fourth entry of the baud list.
             cmbBaudList.SelectedIndex = 3;
             txtDevParameter.AppendText("波特率：未知\r\n");
@@ -498,7 +499,7 @@ namespace UART
                         }
                         if ((Buffer[3] & 0x02) == 0x02)
                         {
-                            if (Buffer[3] != 0x02)
+                            if ((Buffer[3] & 0x01) == 0x01)
                             {
                                 txt9.AppendText("/");
                             }

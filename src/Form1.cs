@@ -723,8 +723,8 @@ namespace UART
                             }
                             if ((result[0] & 0x02) == 0x02)
                             {
-                                // No separator is added when TF is the only bit set.
-                                if (result[0] != 0x02)
+                                // The separator follows USB only, so 0x06 shows "TF/FLASH".
+                                if ((result[0] & 0x01) == 0x01)
                                 {
                                     txtm.AppendText("/");
                                 }
