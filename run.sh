@@ -10,7 +10,7 @@ gcc -shared -fPIC -o stubs/bin/ptyioctl.so stubs/ptyioctl.c -ldl
 if [ "$1" = test ]; then
     end=pty,link=/tmp/uart-module,raw,echo=0
 else
-    end="EXEC:mono stubs/Module/bin/Debug/net48/Module.exe ${SLAVE:-1}"
+    end="EXEC:mono stubs/Module/bin/Debug/net48/Module.exe"
 fi
 rm -f /dev/ttyUSB0
 socat pty,link=/dev/ttyUSB0,raw,echo=0 "$end" &

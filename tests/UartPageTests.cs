@@ -261,7 +261,7 @@ namespace UART.Tests
             Type("txtDevAddr", "255");
             Assert.Equal("设备地址不能为255！！！", Message(() => Click("btnx1")));
             Received(9);
-            Type("txtDevAddr", "256");
+            Type("txtDevAddr", "abc");
             Assert.Equal("设备地址输入错误！！！", Message(() => Click("btnx1")));
         }
 

@@ -46,7 +46,6 @@ namespace SerialHost
                     if (waiting > 0 && waiting != seen)
                     {
                         RaiseDataReceived(port);
-                        waiting = port.IsOpen ? port.BytesToRead : 0;
                     }
                 }
                 catch (InvalidOperationException)

@@ -39,7 +39,7 @@ namespace Modbus.Device
         private ModbusSerialMaster(SerialPort port)
         {
             this.port = port;
-            Transport = new ModbusTransport { ReadTimeout = 1000, WriteTimeout = 1000, Retries = 3, WaitToRetryMilliseconds = 250 };
+            Transport = new ModbusTransport();
         }
 
         public ModbusTransport Transport { get; private set; }
