@@ -319,11 +319,7 @@ namespace Mp3Module
             crc = ModbusSerialMaster.Crc16(reply, reply.Count);
             reply.Add((byte)crc);
             reply.Add((byte)(crc >> 8));
-            lock (output)
-            {
-                output.Write(reply.ToArray(), 0, reply.Count);
-                output.Flush();
-            }
+            Send(reply.ToArray(), false);
         }
     }
 }
