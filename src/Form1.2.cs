@@ -219,6 +219,8 @@ namespace UART
                                 Modbus_SlaveAddr = Convert.ToUInt16(txtMslvAddr.Text);
                             }catch {
                                 MessageBox.Show("从机地址格式错误！！！");
+                                serialPort1.Close();
+                                return;
                             }
 
 
@@ -242,12 +244,14 @@ namespace UART
                             {
                                 MessageBox.Show("从机地址范围0~255！！！");
                                 txtMslvAddr.Text = "";
+                                serialPort1.Close();
                                 return;
                             }
                         }
                         else
                         {
                             MessageBox.Show("从站地址不能为空！！！");
+                            serialPort1.Close();
                             return;
                         }
                         
@@ -381,6 +385,7 @@ namespace UART
                             if (Command < 0xef)
                             {
                                 byte DeviceAddr = GetDeviceAddr();
+                                if (DeviceAddr == 255) return;
                                 // The prefix array is built fresh on each call, so patching the
                                 // address here does not carry over to the next send.
                                 UART_485SendAddrY[2] = DeviceAddr;
@@ -473,9 +478,9 @@ namespace UART
             // The checksum covers every byte except the last, which holds the expected checksum.
             byte cs = CalcUartCRC(Buffer, (byte)(Buffer.Count - 1));
 
-            // A reply is handled only if it starts with 0xAA and its last byte matches the
-            // checksum. Anything else is ignored without notice.
-            if ((Buffer[0] == 0xaa) && (Buffer[Buffer.Count - 1] == cs))
+            // A reply is handled only if it starts with 0xAA, holds the payload its length byte
+            // gives, and its last byte matches the checksum. Anything else is ignored without notice.
+            if ((Buffer.Count > 3) && (Buffer.Count >= Buffer[2] + 4) && (Buffer[0] == 0xaa) && (Buffer[Buffer.Count - 1] == cs))
             {
                 byte Cmd = Buffer[1];
                 switch (Cmd)
@@ -670,6 +675,7 @@ namespace UART
                     if (rdo485.Checked == true)
                     {
                         int DataBufferLen = UART1_RecBuffer.Count;
+                        if (DataBufferLen < 5) return;
                         byte DeviceAddr = GetDeviceAddr();
 
                         // RS-485 envelope: EF AA, address, inner frame, EF 55. The inner frame is

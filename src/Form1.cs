@@ -375,13 +375,13 @@ namespace UART
             ceshilib = Convert.ToByte(numStr);
             if (ceshilib == 27)
             {
-                // Boxes are read in order txtq1..txtq21, and the first empty or unreadable box
-                // ends the list. A gap therefore drops every entry after it.
+                // Boxes are read in order txtq1..txtq21, and the first empty or unreadable box, or
+                // one above 99, ends the list. A gap therefore drops every entry after it.
                 for (int j = 1; j <= 21; j++)
                 {
                     txtm = "txtq"+j.ToString();
                     txtval = textboxControlGetValue(txtm, grpMakeUp);
-                    if (txtval == -1)
+                    if ((txtval == -1) || (txtval > 99))
                     {
                         break;
                     }
@@ -644,6 +644,7 @@ namespace UART
                 //数据格式：EF 11rs_id dev_id val
                 //rs_id：485对应的功能枚举：比如 RS_ID_ADDR 485通讯地址  RS_ID_BAUD 485波特率 RS_ID_AD_BDTIME 自适应波特率侦测间隔时间
                 data[0]=GetDeviceAddr();
+                if (data[0] == 255) return;
                 data[1] = 0xa2;
                 data[2] = (byte)txtVal;
             }
@@ -991,14 +992,22 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            // All four boxes must be filled. Non-numeric or out-of-range text makes Convert.ToByte
-            // throw here without a handler.
+            // All four boxes must be filled. Non-numeric or out-of-range text shows a message and
+            // nothing is sent.
             if ((txtf32_0.TextLength > 0) && (txtf32_1.TextLength > 0) && (txtf32_2.TextLength > 0) && (txtf32_3.TextLength > 0) )
             {
-                data[0] = Convert.ToByte(txtf32_0.Text);
-                data[1] = Convert.ToByte(txtf32_1.Text);
-                data[2] = Convert.ToByte(txtf32_2.Text); ;
-                data[3] = Convert.ToByte(txtf32_3.Text);
+                try
+                {
+                    data[0] = Convert.ToByte(txtf32_0.Text);
+                    data[1] = Convert.ToByte(txtf32_1.Text);
+                    data[2] = Convert.ToByte(txtf32_2.Text); ;
+                    data[3] = Convert.ToByte(txtf32_3.Text);
+                }
+                catch
+                {
+                    MessageBox.Show("文本框数据输入错误");
+                    return;
+                }
 
                 string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
                 byte ceshilib = Convert.ToByte(numStr);
@@ -1112,6 +1121,7 @@ namespace UART
             if (cmRSBound.SelectedItem != null)
             {
                 data[0] = GetDeviceAddr();
+                if (data[0] == 255) return;
                 //数据格式：EF 11rs_id dev_id val
                 data[1] = 0xa1;
                 data[2] = (byte)cmRSBound.SelectedIndex;

@@ -39,13 +39,11 @@ namespace UART.Tests
         {
             Assert.Equal("从站地址不能为空！！！", Message(() => Click("btnMPortSwitch")));
             Assert.Equal("打开串口", Text("btnMPortSwitch"));
-            port.Close();
 
             Type("txtMslvAddr", "255");
             Assert.Equal("从机地址范围0~255！！！", Message(() => Click("btnMPortSwitch")));
             Assert.Equal("", Text("txtMslvAddr"));
             Assert.True(Get<Button>("btnMRefresh").Enabled);
-            port.Close();
 
             OpenMaster();
             Assert.False(Get<ComboBox>("cmbMPortList").Enabled || Get<ComboBox>("cmbMBaudList").Enabled || Get<Button>("btnMRefresh").Enabled);

@@ -166,6 +166,8 @@ namespace UART.Tests
             AssertSends("AA 20 04 01 02 03 04 D8", () => Click("btnf32"));
             Type("txtf32_2", "");
             AssertSendsNothing(() => Assert.Equal("请输入完整的复读时间！！！", Message(() => Click("btnf32"))));
+            Type("txtf32_2", "300");
+            AssertSendsNothing(() => Assert.Equal("文本框数据输入错误", Message(() => Click("btnf32"))));
         }
 
         [Fact]
@@ -246,6 +248,7 @@ namespace UART.Tests
             Assert.Equal("", Text("txt1"));
             Reply("EF AA 05 AA 01 01 01 AD EF 55");
             Assert.Equal("播放", Text("txt1"));
+            Assert.Null(Message(() => Reply("EF")));
 
             Get<RadioButton>("rdoUart").Checked = true;
             Assert.All(rs485, n => Assert.False(Get<Control>(n).Enabled));
@@ -256,13 +259,11 @@ namespace UART.Tests
         {
             Get<RadioButton>("rdo485").Checked = true;
             Open();
-            Assert.Equal("请输入设备地址！！！", Message(() => Click("btnx1")));
-            Received(9);
+            AssertSendsNothing(() => Assert.Equal("请输入设备地址！！！", Message(() => Click("btnx1"))));
             Type("txtDevAddr", "255");
-            Assert.Equal("设备地址不能为255！！！", Message(() => Click("btnx1")));
-            Received(9);
+            AssertSendsNothing(() => Assert.Equal("设备地址不能为255！！！", Message(() => Click("btnx1"))));
             Type("txtDevAddr", "abc");
-            Assert.Equal("设备地址输入错误！！！", Message(() => Click("btnx1")));
+            AssertSendsNothing(() => Assert.Equal("设备地址输入错误！！！", Message(() => Click("btnx1"))));
         }
 
         [Fact]
@@ -290,6 +291,9 @@ namespace UART.Tests
             Type("txtRS162", "7");
             AssertSends("EF FF 01 A2 07 EF 55", () => Click("btnRSb162"));
             AssertSends("EF FF 01 A1 05 EF 55", () => Choose("cmRSBound", 5));
+            Type("txtDevAddr", "");
+            AssertSendsNothing(() => Assert.Equal("请输入设备地址！！！", Message(() => Click("btnRSb162"))));
+            AssertSendsNothing(() => Assert.Equal("请输入设备地址！！！", Message(() => Choose("cmRSBound", 5))));
         }
 
         [Fact]
