@@ -253,10 +253,7 @@ namespace Mp3Module
             {
                 baudCode = payload[2];
             }
-            if (reply != null)
-            {
-                Send(reply, false);
-            }
+            Send(reply, false);
         }
 
         /// <summary>
