@@ -114,7 +114,7 @@ namespace UART
             txtMslvAddr.KeyPress += new KeyPressEventHandler(NumberInputLimit);
         }
 
-        private void btnRefreshdEventHandle(Object sender, EventArgs e)
+        private void btnRefreshEventHandle(Object sender, EventArgs e)
         {
             Button BtnSender = (Button)sender;
             // 确定事件由监听btnRefresh触发
@@ -174,8 +174,8 @@ namespace UART
             cmRSBound.DropDownClosed += new EventHandler(cmbRS485DropDownClosedEventHandle);
 
             // === For Manual Operation ===
-            btnRefresh.Click += new EventHandler(btnRefreshdEventHandle);
-            btnMRefresh.Click += new EventHandler(btnRefreshdEventHandle);
+            btnRefresh.Click += new EventHandler(btnRefreshEventHandle);
+            btnMRefresh.Click += new EventHandler(btnRefreshEventHandle);
 
             // === For PORT Switch ===
             btnPortSwitch.Click += new EventHandler(PortSwitchEventHandle);
@@ -327,12 +327,12 @@ namespace UART
         /// </summary>
         private byte CalcUartCRC(List<byte> Buffer, int Len)
         {
-            byte tmp = 0x00;
+            byte sum = 0x00;
             for (int i = 0; i < Len; i++)
             {
-                tmp += Buffer[i];
+                sum += Buffer[i];
             }
-            return tmp;
+            return sum;
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace UART
         /// </summary>
         public void UART1_SendData(byte Command, byte[] uBuffer, byte Len)
         {
-            byte[] UART_485SendAddrY = { 0xef, 0xaa, 0x00 };
+            byte[] UART_485SendAddr = { 0xef, 0xaa, 0x00 };
             byte[] UART_TxEndData = { 0xef, 0x55 };
 
             try
@@ -388,15 +388,15 @@ namespace UART
                                 if (DeviceAddr == 255) return;
                                 // The prefix array is built fresh on each call, so patching the
                                 // address here does not carry over to the next send.
-                                UART_485SendAddrY[2] = DeviceAddr;
-                                serialPort1.Write(UART_485SendAddrY, 0, 3);
+                                UART_485SendAddr[2] = DeviceAddr;
+                                serialPort1.Write(UART_485SendAddr, 0, 3);
                             }
                             else
                             {
                                 // Raw commands overwrite the second byte and send only two bytes,
                                 // EF FF, with no device address.
-                                UART_485SendAddrY[1] = 0xff;
-                                serialPort1.Write(UART_485SendAddrY, 0, 2);
+                                UART_485SendAddr[1] = 0xff;
+                                serialPort1.Write(UART_485SendAddr, 0, 2);
                             }
                         }
                         catch
@@ -418,7 +418,7 @@ namespace UART
                         serialPort1.Write(UART_TxEndData, 0, 2);
                         // The log must match what went out on the wire. That is three prefix bytes
                         // for framed commands and two for raw ones.
-                        int DataCount = UART_485SendAddrY.Count();
+                        int DataCount = UART_485SendAddr.Count();
                         if (Command >= 0xef)
                         {
                             DataCount -= 1;
@@ -426,7 +426,7 @@ namespace UART
 
                         for (int i = 0; i < DataCount; i++)
                         {
-                            txtUartLog.AppendText(UART_485SendAddrY[i].ToString("X2") + " ");
+                            txtUartLog.AppendText(UART_485SendAddr[i].ToString("X2") + " ");
                         }
                     }
 
@@ -702,26 +702,26 @@ namespace UART
                             {
                                 // Parameter fields sit at every other byte, indexes 1, 3, 5 and 7.
                                 int Index = 1;
-                                string btl = null, value = null, mode = null, loop = null;
+                                string baud = null, addr = null, mode = null, volume = null;
                                 switch (UART1_RecBuffer[Index])
                                 {
-                                    case 0x00: btl = "1200"; break;
-                                    case 0x01: btl = "2400"; break;
-                                    case 0x02: btl = "4800"; break;
-                                    case 0x03: btl = "9600"; break;
-                                    case 0x04: btl = "19200"; break;
-                                    case 0x05: btl = "38400"; break;
-                                    case 0x06: btl = "57600"; break;
-                                    case 0x07: btl = "115200"; break;
+                                    case 0x00: baud = "1200"; break;
+                                    case 0x01: baud = "2400"; break;
+                                    case 0x02: baud = "4800"; break;
+                                    case 0x03: baud = "9600"; break;
+                                    case 0x04: baud = "19200"; break;
+                                    case 0x05: baud = "38400"; break;
+                                    case 0x06: baud = "57600"; break;
+                                    case 0x07: baud = "115200"; break;
                                     // A code outside 0x00 to 0x07 is shown as 9600.
-                                    default: btl = "9600"; break;
+                                    default: baud = "9600"; break;
                                 }
 
                                 Index += 2;
-                                value = UART1_RecBuffer[Index].ToString();
+                                addr = UART1_RecBuffer[Index].ToString();
 
                                 Index += 2;
-                                loop = UART1_RecBuffer[Index].ToString();
+                                volume = UART1_RecBuffer[Index].ToString();
 
                                 Index += 2;
                                 switch (UART1_RecBuffer[Index])
@@ -736,9 +736,9 @@ namespace UART
                                     case 0x07: mode = "顺序播放"; break;
                                     default: mode = "单曲停止"; break;
                                 }
-                                txtDevParameter.Text = "波特率：" + btl + "\r\n";
-                                txtDevParameter.AppendText("地址：" + value + "\r\n");
-                                txtDevParameter.AppendText("音量：" + loop + "\r\n");
+                                txtDevParameter.Text = "波特率：" + baud + "\r\n";
+                                txtDevParameter.AppendText("地址：" + addr + "\r\n");
+                                txtDevParameter.AppendText("音量：" + volume + "\r\n");
                                 txtDevParameter.AppendText("模式：" + mode);
                                 return;
                             }

@@ -360,10 +360,10 @@ namespace UART
         /// </summary>
         private void btna_ClickEventHandle(object sender, EventArgs e)
         {
-            string txtm;
+            string TextBoxName;
             Button btn;
             byte i = 0;
-            byte ceshilib;
+            byte command;
             int txtval;
             byte[] data = new byte[48];
 
@@ -372,15 +372,15 @@ namespace UART
             // The command byte is every digit in the button's name joined together, so "btna27"
             // gives 27. Renaming a button changes the command it sends.
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            ceshilib = Convert.ToByte(numStr);
-            if (ceshilib == 27)
+            command = Convert.ToByte(numStr);
+            if (command == 27)
             {
                 // Boxes are read in order txtq1..txtq21, and the first empty or unreadable box, or
                 // one above 99, ends the list. A gap therefore drops every entry after it.
                 for (int j = 1; j <= 21; j++)
                 {
-                    txtm = "txtq"+j.ToString();
-                    txtval = textboxControlGetValue(txtm, grpMakeUp);
+                    TextBoxName = "txtq"+j.ToString();
+                    txtval = textboxControlGetValue(TextBoxName, grpMakeUp);
                     if ((txtval == -1) || (txtval > 99))
                     {
                         break;
@@ -403,20 +403,20 @@ namespace UART
                     MessageBox.Show("请依次输入组合播放内容！！！");
                 }
             }
-            else if (ceshilib == 28)
+            else if (command == 28)
             {
                 UART1_SendData(28, data, 0);
             }
-            else if (ceshilib == 29)
+            else if (command == 29)
             {
                 for (int j = 1; j <= 21; j++)
                 {
-                    txtm = "txtq" + j.ToString();
+                    TextBoxName = "txtq" + j.ToString();
                     // Only the direct children of grpMakeUp are searched, so the boxes must sit
                     // directly in that group.
                     foreach (Control c in grpMakeUp.Controls)
                     {
-                        if (c.Name == txtm)
+                        if (c.Name == TextBoxName)
                         {
                             ((TextBox)c).Text = "";
                             break;
@@ -439,7 +439,7 @@ namespace UART
             btn = (Button)sender;
 
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte ceshilib = Convert.ToByte(numStr);
+            byte command = Convert.ToByte(numStr);
 
             if (cmbz23.SelectedItem != null)
             {
@@ -454,7 +454,7 @@ namespace UART
                         // High byte then low byte. For example 300 becomes 0x01, 0x2C.
                         data[1] = (byte)(cnt / 256);
                         data[2] = (byte)(cnt % 256);
-                        UART1_SendData(ceshilib, data, 3);
+                        UART1_SendData(command, data, 3);
                     }
                     catch
                     {
@@ -484,9 +484,9 @@ namespace UART
             btn = (Button)sender;
 
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte ceshilib = Convert.ToByte(numStr);
+            byte command = Convert.ToByte(numStr);
 
-            UART1_SendData(ceshilib, null, 0);
+            UART1_SendData(command, null, 0);
         }
         #endregion
 
@@ -500,16 +500,16 @@ namespace UART
         {
             string TextBoxName;
             TextBox txtm;
-            byte ceshilib;
+            byte command;
             byte[] data = new byte[2];
 
             Button btn;
             btn = (Button)sender;
 
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            ceshilib = Convert.ToByte(numStr);
+            command = Convert.ToByte(numStr);
 
-            TextBoxName = "txt" + ceshilib.ToString();
+            TextBoxName = "txt" + command.ToString();
             //查找当前窗口里名为TextBoxName的文本框
             txtm = (TextBox)Controls.Find(TextBoxName, true)[0];
             if (txtm.Text != "")
@@ -533,7 +533,7 @@ namespace UART
                 MessageBox.Show("文本输入框不能为空！！！");
                 return;
             }
-            UART1_SendData(ceshilib, data, 2);
+            UART1_SendData(command, data, 2);
         }
         #endregion
 
@@ -551,14 +551,14 @@ namespace UART
             btn = (Button)sender;
 
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte ceshilib = Convert.ToByte(numStr);
+            byte command = Convert.ToByte(numStr);
             string cmbname, txtname;
 
-            cmbname = "cmbz" + ceshilib.ToString();
+            cmbname = "cmbz" + command.ToString();
             cmbm = (UIComboBox)Controls.Find(cmbname, true)[0];
             if (cmbm.SelectedItem != null)
             {
-                txtname = "txtz" + ceshilib.ToString();
+                txtname = "txtz" + command.ToString();
                 txtm = (TextBox)Controls.Find(txtname, true)[0];
                 if (txtm.TextLength > 0)
                 {
@@ -575,7 +575,7 @@ namespace UART
                     }
                     // The length is passed as a byte, so the path and its leading device byte must
                     // total 255 bytes or fewer.
-                    UART1_SendData(ceshilib, data, (byte)(txtm.TextLength+1));
+                    UART1_SendData(command, data, (byte)(txtm.TextLength+1));
                 }
                 else
                 {
@@ -602,8 +602,8 @@ namespace UART
 
             int num = btn.Name.Length;
             // Only the final character is read, so sub-codes are limited to 0..9.
-            byte ceshilib = Convert.ToByte(btn.Name.Substring(num-1, 1)); 
-            data[0] = ceshilib;
+            byte subCode = Convert.ToByte(btn.Name.Substring(num-1, 1)); 
+            data[0] = subCode;
             UART1_SendData(11, data, 1);
         }
         #endregion
@@ -616,11 +616,11 @@ namespace UART
             btn = (Button)sender;
 
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte ceshilib = Convert.ToByte(numStr);
+            byte rsId = Convert.ToByte(numStr);
 
             byte[] data = new byte[3];
             data[0] = 0xff;
-            data[1] = ceshilib;
+            data[1] = rsId;
             data[2] = 0x33;
             UART1_SendData(0xff, data, 3);
         }
@@ -632,12 +632,12 @@ namespace UART
             btn = (Button)sender;
 
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte ceshilib = Convert.ToByte(numStr);
+            byte rsId = Convert.ToByte(numStr);
 
             // The set frame is the device address, 0xA2, then the value byte. The value must fit
             // 0..255 because textboxControlGetValue parses it with Convert.ToByte.
             byte[] data = new byte[3];
-            string TextBoxName = "txtRS" + ceshilib.ToString();
+            string TextBoxName = "txtRS" + rsId.ToString();
             int txtVal = textboxControlGetValue(TextBoxName, grpRSpara);
             if (txtVal != -1)
             {
@@ -670,9 +670,9 @@ namespace UART
 
             btn = (Button)sender;
             string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte ceshilib = Convert.ToByte(numStr);
+            byte regAddr = Convert.ToByte(numStr);
 
-            string TextBoxName = "txtMx" + ceshilib.ToString();
+            string TextBoxName = "txtMx" + regAddr.ToString();
 
             ushort[] result=null;
 
@@ -685,8 +685,8 @@ namespace UART
                 {
                     // Modbus_SlaveAddr is narrowed to a byte, so only its low eight bits address
                     // the slave.
-                    result = ModbusMaster.ReadHoldingRegisters((byte)Modbus_SlaveAddr, (byte)ceshilib, 1);
-                    switch (ceshilib)
+                    result = ModbusMaster.ReadHoldingRegisters((byte)Modbus_SlaveAddr, (byte)regAddr, 1);
+                    switch (regAddr)
                     {
                         case 1:
                         case 4:
@@ -781,13 +781,13 @@ namespace UART
             Button btn;
 
             btn = (Button)sender;
-            byte ceshilib = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
+            byte regAddr = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             if (serialPort1.IsOpen)
             {
                 try
                 {
-                    ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, (byte)ceshilib, 1);
+                    ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, (byte)regAddr, 1);
                 }
                 catch
                 {
@@ -806,8 +806,8 @@ namespace UART
             Button btn;
 
             btn = (Button)sender;
-            byte ceshilib = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
-            string TextBoxName = "txtMz"  + ceshilib.ToString();
+            byte regAddr = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
+            string TextBoxName = "txtMz"  + regAddr.ToString();
  
             // The value box must be a direct child of grpMy06.
             TextBox txtm = (TextBox)textboxControlSearch(TextBoxName, grpMy06);
@@ -820,7 +820,7 @@ namespace UART
                     {
                         // Convert.ToUInt16 throws on text outside 0..65535. That is caught here
                         // and reported with the same message as a communication failure.
-                        ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, (byte)ceshilib, Convert.ToUInt16(txtm.Text));
+                        ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, (byte)regAddr, Convert.ToUInt16(txtm.Text));
                     }
                     else
                     {
@@ -848,12 +848,12 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            byte ceshilib = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
-            string TextBoxName = "txtMa" + ceshilib.ToString();
+            byte regAddr = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
+            string TextBoxName = "txtMa" + regAddr.ToString();
             ushort[] data = new ushort[21];
             int txtVal;
             int num=0;
-            if (ceshilib == 1)
+            if (regAddr == 1)
             {
                 //组合播放 写一段数据
                 for (int i = 1; i <= 21; i++)
@@ -882,7 +882,7 @@ namespace UART
                     {
                         try
                         {
-                            ModbusMaster.WriteMultipleRegisters((byte)Modbus_SlaveAddr, ceshilib, udata);
+                            ModbusMaster.WriteMultipleRegisters((byte)Modbus_SlaveAddr, regAddr, udata);
                         }
                         catch
                         {
@@ -917,7 +917,7 @@ namespace UART
 
             // The register address comes from the combo's name, for example "cmbMy10" writes
             // register 10.
-            byte ceshilib = Convert.ToByte(Regex.Replace(cmbm.Name, "[^0-9]+", ""));
+            byte regAddr = Convert.ToByte(Regex.Replace(cmbm.Name, "[^0-9]+", ""));
 
             if (serialPort1.IsOpen)
             {
@@ -925,7 +925,7 @@ namespace UART
                 {
                     // Writes the selected index. SelectedIndex is -1 when nothing is chosen, and
                     // the cast turns that into 255.
-                    ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, ceshilib, (ushort)(byte)cmbm.SelectedIndex);
+                    ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, regAddr, (ushort)(byte)cmbm.SelectedIndex);
                 }
                 catch
                 {
@@ -1010,9 +1010,9 @@ namespace UART
                 }
 
                 string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-                byte ceshilib = Convert.ToByte(numStr);
+                byte command = Convert.ToByte(numStr);
 
-                UART1_SendData(ceshilib, data, 4);
+                UART1_SendData(command, data, 4);
             }
             else
             {
@@ -1104,10 +1104,10 @@ namespace UART
             byte[] data = new byte[1];
 
             cmbm = (UIComboBox)sender;
-            byte ceshilib = Convert.ToByte(Regex.Replace(cmbm.Name, "[^0-9]+", ""));
+            byte command = Convert.ToByte(Regex.Replace(cmbm.Name, "[^0-9]+", ""));
             // When nothing is selected, the -1 index becomes 0xFF after the cast.
             data[0] = (byte)cmbm.SelectedIndex;
-            UART1_SendData(ceshilib, data, 1);
+            UART1_SendData(command, data, 1);
         }
 
         /// <summary>
