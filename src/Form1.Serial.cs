@@ -65,14 +65,13 @@ namespace UART
         }
 
         /// <summary>
-        /// Lets through only backspace (8) and the digits '0' to '9' (48 to 57). Other keys are
-        /// swallowed.
+        /// Lets through only backspace and the digits '0' to '9'. Other keys are swallowed.
         /// </summary>
         private void NumberInputLimit(Object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 8)
+            if (e.KeyChar != '\b')
             {
-                if (e.KeyChar < (Char)48 || e.KeyChar > (Char)57)
+                if (e.KeyChar < '0' || e.KeyChar > '9')
                 {
                     e.Handled = true;
                 }
@@ -83,7 +82,7 @@ namespace UART
         {
             // Names are built from the decimal value of each byte, so 0x07 becomes "txt7" and 0x16
             // becomes "txt22".
-            byte[] addr = { 0x07, 0x16, 0x19, 0x1f, 0x22, 0x23 };// se TextBox limit text input
+            byte[] addr = { 0x07, 0x16, 0x19, 0x1f, 0x22, 0x23 };// set TextBox limit text input
 
             for (int i = 0; i < addr.Length; i++)
             {
@@ -415,7 +414,7 @@ namespace UART
 
                     if (rdo485.Checked == true)
                     {
-                        serialPort1.Write(UART_TxEndData, 0, 2);
+                        serialPort1.Write(UART_TxEndData, 0, UART_TxEndData.Length);
                         // The log must match what went out on the wire. That is three prefix bytes
                         // for framed commands and two for raw ones.
                         int DataCount = UART_485SendAddr.Count();

@@ -371,8 +371,7 @@ namespace UART
 
             // The command byte is every digit in the button's name joined together, so "btna27"
             // gives 27. Renaming a button changes the command it sends.
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            command = Convert.ToByte(numStr);
+            command = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
             if (command == 27)
             {
                 // Boxes are read in order txtq1..txtq21, and the first empty or unreadable box, or
@@ -438,8 +437,7 @@ namespace UART
  
             btn = (Button)sender;
 
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte command = Convert.ToByte(numStr);
+            byte command = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             if (cmbz23.SelectedItem != null)
             {
@@ -483,8 +481,7 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte command = Convert.ToByte(numStr);
+            byte command = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             UART1_SendData(command, null, 0);
         }
@@ -506,8 +503,7 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            command = Convert.ToByte(numStr);
+            command = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             TextBoxName = "txt" + command.ToString();
             //查找当前窗口里名为TextBoxName的文本框
@@ -550,8 +546,7 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte command = Convert.ToByte(numStr);
+            byte command = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
             string cmbname, txtname;
 
             cmbname = "cmbz" + command.ToString();
@@ -615,8 +610,7 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte rsId = Convert.ToByte(numStr);
+            byte rsId = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             byte[] data = new byte[3];
             data[0] = 0xff;
@@ -631,8 +625,7 @@ namespace UART
             Button btn;
             btn = (Button)sender;
 
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte rsId = Convert.ToByte(numStr);
+            byte rsId = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             // The set frame is the device address, 0xA2, then the value byte. The value must fit
             // 0..255 because textboxControlGetValue parses it with Convert.ToByte.
@@ -669,8 +662,7 @@ namespace UART
             Button btn;
 
             btn = (Button)sender;
-            string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-            byte regAddr = Convert.ToByte(numStr);
+            byte regAddr = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
             string TextBoxName = "txtMx" + regAddr.ToString();
 
@@ -685,7 +677,7 @@ namespace UART
                 {
                     // Modbus_SlaveAddr is narrowed to a byte, so only its low eight bits address
                     // the slave.
-                    result = ModbusMaster.ReadHoldingRegisters((byte)Modbus_SlaveAddr, (byte)regAddr, 1);
+                    result = ModbusMaster.ReadHoldingRegisters((byte)Modbus_SlaveAddr, regAddr, 1);
                     switch (regAddr)
                     {
                         case 1:
@@ -693,8 +685,7 @@ namespace UART
                             txtm.Text = result[0].ToString();
                             break;
                         case 2:
-                            // 7 is the last index of the eight-entry strLoopMode array.
-                            if (result[0] <= 7)
+                            if (result[0] < strLoopMode.Length)
                             {
                                 txtm.Text = strLoopMode[result[0]];
                             }
@@ -704,8 +695,7 @@ namespace UART
                             }
                             break;
                         case 3:
-                            // 2 is the last index of the three-entry strPlayMode array.
-                            if (result[0] <= 2)
+                            if (result[0] < strPlayMode.Length)
                             {
                                 txtm.Text = strPlayMode[result[0]];
                             }
@@ -787,7 +777,7 @@ namespace UART
             {
                 try
                 {
-                    ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, (byte)regAddr, 1);
+                    ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, regAddr, 1);
                 }
                 catch
                 {
@@ -820,7 +810,7 @@ namespace UART
                     {
                         // Convert.ToUInt16 throws on text outside 0..65535. That is caught here
                         // and reported with the same message as a communication failure.
-                        ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, (byte)regAddr, Convert.ToUInt16(txtm.Text));
+                        ModbusMaster.WriteSingleRegister((byte)Modbus_SlaveAddr, regAddr, Convert.ToUInt16(txtm.Text));
                     }
                     else
                     {
@@ -873,7 +863,7 @@ namespace UART
                 ushort[] udata = new ushort[num];
                 for (int i = 0; i < num; i++)
                 {
-                    udata[i] = (ushort)data[i];
+                    udata[i] = data[i];
                 }
                 // Nothing is sent when the first box is empty.
                 if (num > 0)
@@ -1000,7 +990,7 @@ namespace UART
                 {
                     data[0] = Convert.ToByte(txtf32_0.Text);
                     data[1] = Convert.ToByte(txtf32_1.Text);
-                    data[2] = Convert.ToByte(txtf32_2.Text); ;
+                    data[2] = Convert.ToByte(txtf32_2.Text);
                     data[3] = Convert.ToByte(txtf32_3.Text);
                 }
                 catch
@@ -1009,8 +999,7 @@ namespace UART
                     return;
                 }
 
-                string numStr = Regex.Replace(btn.Name, "[^0-9]+", "");
-                byte command = Convert.ToByte(numStr);
+                byte command = Convert.ToByte(Regex.Replace(btn.Name, "[^0-9]+", ""));
 
                 UART1_SendData(command, data, 4);
             }
@@ -1053,7 +1042,7 @@ namespace UART
             btnRSb162.Enabled = enable;
             btnRSa166.Enabled = enable;
             btnRSa167.Enabled = enable;
-            btnRSa168.Enabled = enable; ;
+            btnRSa168.Enabled = enable;
             cmRSBound.Enabled = enable;
         }
 
